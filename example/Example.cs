@@ -13,7 +13,7 @@ public static class Example
 {
     const float FrameSeconds = 1 / 60f;
 
-    public const string Commands = "commands: level N [seconds] [trailer], menu, run S, park, trailerpark, "
+    const string Commands = "commands: level N [seconds] [trailer], menu, run S, park, trailerpark, "
         + "connect, crash, cargo, pause, resume, next, restart";
 
     // The seconds and trailer last given, which a reload keeps.
@@ -49,6 +49,7 @@ public static class Example
     // Runs one command, then one frame (run runs its own), and tells what the scene shows.
     public static string Execute(string line)
     {
+        // The build settings, registered once: index 0 the menu, 1 to 30 the levels.
         if (Application.levelCount == 0)
         {
             Player.AddScene("menu", LayoutMenu);
