@@ -27,16 +27,11 @@ namespace UnityEngine
         }
     }
 
+    // Where a label would be drawn; nothing is drawn here, so nothing reads it.
     public struct Rect
     {
-        public float x, y, width, height;
-
         public Rect(float x, float y, float width, float height)
         {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
         }
     }
 
