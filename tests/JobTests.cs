@@ -151,6 +151,7 @@ public class JobTests
                 .GetValue(Object.FindObjectsOfType<Reklam>()[0]);
             Assert.True(ad.IsLoaded());
             Then("restart", "restart", "restart");
+            Assert.False(ad.IsLoaded());
             Assert.Single(output.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
             Then("restart");
             Assert.Equal(2, output.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries).Length);

@@ -48,4 +48,9 @@ public class Reklam : MonoBehaviour{
         AdRequest istek = new AdRequest.Builder().Build();
         this.reklamObjesi.LoadAd(istek);
     }
+    // Each scene load starts a new Reklam with its own ad; the old one is released with it.
+    void OnDestroy()
+    {
+        this.reklamObjesi?.Destroy();
+    }
 }

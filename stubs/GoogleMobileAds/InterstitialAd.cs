@@ -32,6 +32,13 @@ namespace GoogleMobileAds.Api
             loaded = false;
             AdClosed?.Invoke(this, EventArgs.Empty);
         }
+
+        // Releases the ad and its handlers: it holds no ad and raises nothing after this.
+        public void Destroy()
+        {
+            loaded = false;
+            AdClosed = null;
+        }
     }
 
     public class AdRequest

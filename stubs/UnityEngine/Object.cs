@@ -28,11 +28,15 @@ namespace UnityEngine
             {
                 Player.objects.Remove(go);
                 foreach (Component component in go.components)
+                {
                     component.destroyed = true;
+                    Player.Send(component, "OnDestroy");
+                }
             }
             else if (obj is Component component)
             {
                 component.gameObject.components.Remove(component);
+                Player.Send(component, "OnDestroy");
             }
         }
 
