@@ -1,5 +1,6 @@
 // Stand-in for the Unity player, which can't be had here: the build settings, the objects of the
-// loaded scene and the frame loop that calls the scripts' Awake, Start, Update and OnGUI by name.
+// loaded scene and the frame loop that calls the scripts' Awake, Start, Update and OnGUI by name;
+// Object.Destroy calls their OnDestroy the same way.
 using System;
 using System.Collections.Generic;
 using System.Linq;
