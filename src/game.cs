@@ -66,7 +66,7 @@ public class game : MonoBehaviour
         Time.timeScale = 1;
         // Trailer mode is decided once per scene load. A "trailer"-tagged object that appears
         // after Start does not switch the level to requiring trailerParked.
-        GameObject go = GameObject.FindGameObjectWithTag("trailer") as GameObject;
+        GameObject go = GameObject.FindGameObjectWithTag("trailer");
         if (go)
             isTrailer = true;
         else
@@ -87,7 +87,7 @@ public class game : MonoBehaviour
             // once from here.
             if (timeLeft > 0)
             {
-                timeLeft -= 1 * Time.deltaTime;
+                timeLeft -= Time.deltaTime;
             }
             else
             {
@@ -104,7 +104,7 @@ public class game : MonoBehaviour
         {
             if (timer < timerDelay)
             {
-                timer += 1 * Time.deltaTime;
+                timer += Time.deltaTime;
             }
             else
             {
@@ -120,13 +120,13 @@ public class game : MonoBehaviour
             // Stopping the car, freezing the countdown and removing the steering component all
             // happen before the stars are chosen. This way timeLeft cannot change between this
             // frame and the next one that re-enters here.
-            if (carParked == true && trailerParked == true)
+            if (carParked && trailerParked)
             {
                 carScript.arabadur();
                 setTimer = false;
                 runTimer = false;
                 // Destroying steer again on later frames targets an already-destroyed component.
-                // The shown code does nothing else with steer afterwards.
+                // Nothing else uses steer afterwards.
                 UnityEngine.Object.Destroy(steer);
                 gaz.SetActive(false);
                 fren.SetActive(false);
@@ -722,7 +722,7 @@ public class game : MonoBehaviour
                 }
             }
         }
-        else if (carParked == true)
+        else if (carParked)
         {
             carScript.arabadur();
             setTimer = false;
@@ -1400,14 +1400,10 @@ public class game : MonoBehaviour
 
     public virtual void LoadNewLevel()
     {
-        int lCount;
-        lCount = default(int);
-        int lvl;
-        lvl = default(int);
         // The last valid build index is levelCount - 1. Past it, loading wraps to index 0. For
         // example, with 32 scenes, index 31 loads 0 and index 30 loads 31.
-        lCount = Application.levelCount;
-        lvl = Application.loadedLevel;
+        int lCount = Application.levelCount;
+        int lvl = Application.loadedLevel;
         lCount--;
         if (lvl < lCount)
         {
@@ -1424,11 +1420,9 @@ public class game : MonoBehaviour
         // OnGUI can run several times per frame. Everything here is redrawn on each call from the
         // current flags.
         GUI.skin = skin;
-        string timeLeft;
-        timeLeft = FormatTime();
         // The label is drawn with the skin's "time" style. Its position depends on that style,
         // since the rect starts at x = -630.
-        GUI.Label(new Rect(-630, 0, 200, 30), timeLeft, "time");
+        GUI.Label(new Rect(-630, 0, 200, 30), FormatTime(), "time");
         // "cnpark" and "cpark" are skin style names. The label text is empty, so only the style's
         // look shows whether the car is parked.
         if (!carParked)
@@ -1462,7 +1456,6 @@ public class game : MonoBehaviour
     public virtual string FormatTime()
     {
         string niceTime;
-        niceTime = null;
         if (min < 10)
             niceTime = "0" + min + ":";
         else
