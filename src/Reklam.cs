@@ -8,11 +8,11 @@ public class Reklam : MonoBehaviour{
     private InterstitialAd reklamObjesi;
 	public int reklam;
 	
-    public static int degisken = 0;
+    public static int reklamSayaci = 0;
 
     void Start()
     {
-        degisken++;
+        reklamSayaci++;
         this.reklamObjesi = new InterstitialAd("ca-app-pub-0000000000000000/0000000000");
         // Reloads after each close so the next show has an ad.
         this.reklamObjesi.AdClosed += new EventHandler<EventArgs>(YeniReklamAl);
@@ -26,10 +26,10 @@ public class Reklam : MonoBehaviour{
 		reklam = PlayerPrefs.GetInt("reklam");
         // The static counter persists across scene loads, so the ad runs on every fourth Start;
         // resetting to 0 here keeps the coroutine from starting again next frame.
-        if (degisken == 4)
+        if (reklamSayaci == 4)
         {
             StartCoroutine(ReklamiGoster());
-            degisken = 0;
+            reklamSayaci = 0;
         }
 
     }

@@ -146,7 +146,7 @@ public class JobTests
             Assert.Equal("", output.ToString());
             Then("restart");
             Assert.Equal("interstitial ad shown: ca-app-pub-0000000000000000/0000000000" + Environment.NewLine, output.ToString());
-            Assert.Equal(0, Reklam.degisken);
+            Assert.Equal(0, Reklam.reklamSayaci);
             var ad = (InterstitialAd)typeof(Reklam).GetField("reklamObjesi", BindingFlags.Instance | BindingFlags.NonPublic)
                 .GetValue(Object.FindObjectsOfType<Reklam>()[0]);
             Assert.True(ad.IsLoaded());

@@ -11,7 +11,7 @@ static class Play
     public static void Fresh(params string[] commands)
     {
         PlayerPrefs.DeleteAll();
-        Reklam.degisken = 0;
+        Reklam.reklamSayaci = 0;
         Then(commands);
     }
 
