@@ -1,4 +1,4 @@
-// The start. It does the Unity player's part for the game's scripts: it registers the build
+// The entry point. It does the Unity player's part for the game's scripts: it registers the build
 // settings, lays out each scene's objects as the Inspector set them, runs frames, and turns typed
 // commands into the touches and physics events that the scripts answer.
 using System;

@@ -7,7 +7,7 @@ using Xunit;
 using static Play;
 using Object = UnityEngine.Object;
 
-public class JobTests
+public class GameplayTests
 {
     [Fact]
     public void Hud_shows_the_time_the_parking_state_and_the_connect_pad()
